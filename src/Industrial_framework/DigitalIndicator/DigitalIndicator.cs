@@ -31,6 +31,8 @@ namespace DigitalIndicator
 
         public DigitalIndicator()
         { 
+            quantityOfElements = 10;
+            quantityOfDotPairs = 3;
             InitializeComponent();
 
             dotH = 20;
@@ -44,8 +46,6 @@ namespace DigitalIndicator
             dot4.Height = dotH;
             dot4.Width = dotW;
             
-            quantityOfElements = 10;
-            quantityOfDotPairs = 3;
             group1 = group2 = group3 = group4 = true;
             dots1On = false; dots2On = false; dots3On = false;
             v1 = v2 = v3 = v4 = 0;
