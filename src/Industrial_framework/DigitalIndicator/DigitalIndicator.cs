@@ -407,12 +407,9 @@ namespace DigitalIndicator
             set
             {
                 this.dotsActiveColor = value;
-                this.dot1.BackColor = this.dotsActiveColor;
-                this.dot2.BackColor = this.dotsActiveColor;
-                this.dot3.BackColor = this.dotsActiveColor;
-                this.dot4.BackColor = this.dotsActiveColor;
-                this.dot5.BackColor = this.dotsActiveColor;
-                this.dot6.BackColor = this.dotsActiveColor;
+                this.Colon1On = this.dots1On;
+                this.Colon2On = this.dots2On;
+                this.Colon3On = this.dots3On;
                 this.Refresh();
             }
         }
@@ -427,6 +424,9 @@ namespace DigitalIndicator
             set
             {
                 this.dotsInactiveColor = value;
+                this.Colon1On = this.dots1On;
+                this.Colon2On = this.dots2On;
+                this.Colon3On = this.dots3On;
                 this.Refresh();
             }
         }
