@@ -472,7 +472,7 @@ namespace DigitalIndicator
                     break;
 
                 case Align.Left:
-                    elementW = (int)((clockPanel.Width - 2 * dot1.Width - (placeHolder + 1) * 10d) / 10d);
+                    elementW = (int)((clockPanel.Width - 3 * dot1.Width - (placeHolder + 1) * 10d) / 10d);
                     leftBegin = 0;
                     break;
 
