@@ -8,7 +8,7 @@ using Xunit;
 namespace DigitalIndicator.Tests
 {
     /// <summary>
-    /// One test a job of the library, through a form that holds the control as a host's does.
+    /// Tests of the library, each through a form that holds the control as a host's does.
     /// </summary>
     public class DigitalIndicatorTests
     {
